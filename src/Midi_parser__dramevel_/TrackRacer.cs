@@ -372,6 +372,7 @@ public partial class TrackRacer : MonoBehaviour
 		
 		eventKeyMap = new int[16];
 		
+		binaryMidiData = midiData;
 		reader = new StringReader(binaryMidiData.text);
 	}
 	
@@ -527,7 +528,7 @@ public partial class TrackRacer : MonoBehaviour
 		
 		//guitarship
 		laserblastjetGameObject = (GameObject)GameObject.Find ("LaserBlastJet");
-		laserblastjetGameObject.transform.position.Set (laserblastjetGameObject.transform.position.x,
+		laserblastjetGameObject.transform.position = new Vector3 (laserblastjetGameObject.transform.position.x,
 														laserblastjetGameObject.transform.position.y + shipHeight,
 														laserblastjetGameObject.transform.position.z);
 		

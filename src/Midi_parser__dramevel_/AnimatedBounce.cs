@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class AnimatedBounce : MonoBehaviour
+{
+	public float initialPosW;
+	public float currentPosW;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public struct _OBJECTSPAWNINFO
+{
+	public Vector3 position;
+}
