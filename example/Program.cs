@@ -44,8 +44,9 @@ public class Program
 		Console.WriteLine("sleep timeout: " + Screen.sleepTimeout);
 		Console.WriteLine("path points: " + trackRacer.path.GetComponent<BezierPath>().GetPathPoints().Count);
 		Console.WriteLine("track mesh: " + mesh.vertices.Length + " vertices, " + mesh.triangles.Length / 3 + " triangles");
-		Console.WriteLine("ship height: " + GameObject.Find("LaserBlastJet").transform.position.y);
-		Console.WriteLine("bounce initialPosW: " + GameObject.Find("LaserBlastJet").GetComponent<AnimatedBounce>().initialPosW);
+		GameObject ship = GameObject.Find("LaserBlastJet");
+		Console.WriteLine("ship height: " + ship.transform.position.y);
+		Console.WriteLine("bounce initialPosW: " + ship.GetComponent<AnimatedBounce>().initialPosW);
 		return 0;
 	}
 }

@@ -271,8 +271,11 @@ namespace UnityEngine
 			get
 			{
 				foreach (GameObject gameObject in Engine.scene)
-					if (gameObject.GetComponent<Camera>() != null)
-						return gameObject.GetComponent<Camera>();
+				{
+					Camera camera = gameObject.GetComponent<Camera>();
+					if (camera != null)
+						return camera;
+				}
 				return null;
 			}
 		}
