@@ -631,7 +631,7 @@ public partial class TrackRacer : MonoBehaviour
 	void PositionGameCamera()
 	{
 		//Set main camera local position
-		Camera.main.transform.localPosition.Set(0f, 0f, 0f);
+		Camera.main.transform.localPosition = new Vector3 (0f, 0f, 0f);
 	}
 	
 	void UpdateMainCamera()
