@@ -524,17 +524,17 @@ public partial class TrackRacer : MonoBehaviour
 		GameObject.Find("TrackBase_Tunnel").AddComponent<TunnelTrackController>();
 
 		//skydome
-		skysphereGameObject = (GameObject)GameObject.Find ("SkyDome");
+		skysphereGameObject = GameObject.Find ("SkyDome");
 		
 		//guitarship
-		laserblastjetGameObject = (GameObject)GameObject.Find ("LaserBlastJet");
+		laserblastjetGameObject = GameObject.Find ("LaserBlastJet");
 		laserblastjetGameObject.transform.position = new Vector3 (laserblastjetGameObject.transform.position.x,
 														laserblastjetGameObject.transform.position.y + shipHeight,
 														laserblastjetGameObject.transform.position.z);
 		
 		//test bounce	
-		((AnimatedBounce)laserblastjetGameObject.GetComponent<AnimatedBounce>()).initialPosW = laserblastjetGameObject.transform.position.y;
-		((AnimatedBounce)laserblastjetGameObject.GetComponent<AnimatedBounce>()).currentPosW  = laserblastjetGameObject.transform.position.y;
+		laserblastjetGameObject.GetComponent<AnimatedBounce>().initialPosW = laserblastjetGameObject.transform.position.y;
+		laserblastjetGameObject.GetComponent<AnimatedBounce>().currentPosW  = laserblastjetGameObject.transform.position.y;
 		
 		//get reference to its transform
 		guitarshipTransform = laserblastjetGameObject.transform;							
