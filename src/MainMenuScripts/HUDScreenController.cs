@@ -46,14 +46,11 @@ public class HUDScreenController : ALViewController{
 	
 	public override void buttonWasPressed(object button)
 	{
-		string buttonName = (string)button;
 	}
 	
 	public override void buttonWasReleased(object button)
 	{
-		string buttonName 			= (string)button;
-		
 		JSONObject userInfo = new JSONObject();
-		userInfo.SetField("buttonName", buttonName);
+		userInfo.SetField("buttonName", (string)button);
 	}
 }
